@@ -71,7 +71,7 @@ public class PL_Lib
             switch (options)
             {
                 case SplitOnceOptions.None:
-                    hit = value.IndexOf(separator[num]);
+                    hit = value.IndexOf(separator[num], StringComparison.Ordinal);
                     // The check is strict, so when two separators start at the same index the one
                     // earlier in the array wins.
                     if (hit != -1 && hit < hitip)
@@ -132,7 +132,7 @@ public class PL_Lib
         {
             // Each search starts at hit, so with None overlapping matches count: "aaa" holds "aa"
             // twice, while CharHitOnce skips past each match and counts it once.
-            hit = value.IndexOf(word, hit);
+            hit = value.IndexOf(word, hit, StringComparison.Ordinal);
             if (hit == -1)
             {
                 break;
@@ -146,7 +146,8 @@ public class PL_Lib
                     hit++;
                     break;
                 case WordCountOptions.CharHitOnce:
-                    hit += word.Length;
+                    // Step at least one character, as None does, so an empty word cannot hold hit in place.
+                    hit += Math.Max(word.Length, 1);
                     break;
             }
         }
@@ -227,7 +228,7 @@ public class PL_Lib
             {
                 // A separator that no longer occurs after start will not occur later either, so it
                 // is dropped from both parallel lists to shorten later passes.
-                spelint[Count] = str.IndexOf(spelstr[Count], start);
+                spelint[Count] = str.IndexOf(spelstr[Count], start, StringComparison.Ordinal);
                 if (spelint[Count] == -1)
                 {
                     spelstr.RemoveAt(Count);

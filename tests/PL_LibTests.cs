@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,6 +24,8 @@ public class PL_LibTests
     public void Split_KeepsSeparators()
     {
         Assert.Equal(new[] { "a", ",", "b", ";", "c" }, PL_Lib.Split("a,b;c", new[] { ",", ";" }));
+        // Matches are ordinal, so "ß" is not taken for the separator "ss"
+        Assert.Equal(new[] { "Maße und Ma", "ss", "e" }, PL_Lib.Split("Maße und Masse", "ss"));
     }
 
     [Fact]
@@ -51,6 +54,8 @@ public class PL_LibTests
         Assert.Equal(new[] { "a", "=", "=b" }, PL_Lib.SplitOnce("a==b", new[] { "=", "==" }));
         Assert.Equal(new[] { "a", "==", "b" }, PL_Lib.SplitOnce("a==b", new[] { "==", "=" }));
         Assert.Equal(new[] { "a", "b", "c" }, PL_Lib.SplitOnce("abc", new[] { "b", "bc" }, PL_Lib.SplitOnceOptions.Last));
+        // None matches ordinally as Last does, so "ß" is not taken for "ss"
+        Assert.Equal(new[] { "Maße/Ma", "ss", "e" }, PL_Lib.SplitOnce("Maße/Masse", "ss"));
     }
 
     [Fact]
@@ -65,6 +70,11 @@ public class PL_LibTests
     {
         Assert.Equal(3, PL_Lib.WordCount("aaaa", "aa"));
         Assert.Equal(2, PL_Lib.WordCount("aaaa", "aa", PL_Lib.WordCountOptions.CharHitOnce));
+        Assert.Equal(1, PL_Lib.WordCount("Maße und Masse", "ss"));
+        // An empty word ends in the same error for both options instead of looping forever
+        Assert.Throws<ArgumentOutOfRangeException>(() => PL_Lib.WordCount("abc", ""));
+        Task<int> count = Task.Run(() => PL_Lib.WordCount("abc", "", PL_Lib.WordCountOptions.CharHitOnce));
+        Assert.Throws<AggregateException>(() => count.Wait(5000));
     }
 
     [Fact]
