@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
-
-using System.Runtime.ExceptionServices;
-
-
 using System.Drawing;
 
 public class PL_Lib
