@@ -46,17 +46,17 @@ public class PL_Lib
     /// <returns>分割された配列</returns>
     public static string[] SplitOnce(string value, string[] separator, SplitOnceOptions options)
     {
-        // At least one separator must occur in value; otherwise hitip keeps its start value and
+        // At least one separator must occur in value; otherwise hitIndex keeps its start value and
         // Substring throws ArgumentOutOfRangeException.
-        int hitip = int.MaxValue;
-        int hita = 0;
+        int hitIndex = int.MaxValue;
+        int hitSeparatorIndex = 0;
         string[] returnTxt = new string[3];
 
         if (options == SplitOnceOptions.Last)
         {
             // The Last search keeps the largest index, so it starts from the smallest int; the
             // None search keeps the smallest index and starts from int.MaxValue.
-            hitip = int.MinValue;
+            hitIndex = int.MinValue;
         }
 
         for (int num = 0; num < separator.Length; num++)
@@ -69,29 +69,29 @@ public class PL_Lib
                     hit = value.IndexOf(separator[num], StringComparison.Ordinal);
                     // The check is strict, so when two separators start at the same index the one
                     // earlier in the array wins.
-                    if (hit != -1 && hit < hitip)
+                    if (hit != -1 && hit < hitIndex)
                     {
-                        hitip = hit;
-                        hita = num;
+                        hitIndex = hit;
+                        hitSeparatorIndex = num;
                     }
                     break;
                 case SplitOnceOptions.Last:
                     hit = value.LastIndexOf(separator[num], StringComparison.Ordinal);
                     // The check is strict, so when two separators match at the same index the
                     // earlier one in the array is kept.
-                    if (hit != -1 && hit > hitip)
+                    if (hit != -1 && hit > hitIndex)
                     {
-                        hitip = hit;
-                        hita = num;
+                        hitIndex = hit;
+                        hitSeparatorIndex = num;
                     }
                     break;
             }
         }
 
-        returnTxt[0] = value.Substring(0, hitip);
-        returnTxt[1] = separator[hita];
+        returnTxt[0] = value.Substring(0, hitIndex);
+        returnTxt[1] = separator[hitSeparatorIndex];
         // For "a=b=c" split on "=", None gives {"a","=","b=c"} and Last gives {"a=b","=","c"}.
-        returnTxt[2] = value.Substring(hitip + separator[hita].Length);
+        returnTxt[2] = value.Substring(hitIndex + separator[hitSeparatorIndex].Length);
 
         return returnTxt;
     }
