@@ -202,9 +202,9 @@ public class PL_Lib
     public static string[] Split(string value, string[] separator, SplitOptions options)
     {
         string str = value;
-        List<string> spel = new List<string>();
-        List<string> spelstr = new List<string>();
-        List<int> spelint = new List<int>();
+        List<string> parts = new List<string>();
+        List<string> hitSeparators = new List<string>();
+        List<int> hitIndexes = new List<int>();
 
         int start = 0;
         for (int Count = 0; Count < separator.Length; Count++)
@@ -213,60 +213,60 @@ public class PL_Lib
             // and the loop would never advance.
             if (separator[Count] != "")
             {
-                spelstr.Add(separator[Count]);
-                spelint.Add(0);
+                hitSeparators.Add(separator[Count]);
+                hitIndexes.Add(0);
             }
         }
         while (true)
         {
-            for (int Count = 0; Count < spelstr.Count;)
+            for (int Count = 0; Count < hitSeparators.Count;)
             {
                 // A separator that no longer occurs after start will not occur later either, so it
                 // is dropped from both parallel lists to shorten later passes.
-                spelint[Count] = str.IndexOf(spelstr[Count], start, StringComparison.Ordinal);
-                if (spelint[Count] == -1)
+                hitIndexes[Count] = str.IndexOf(hitSeparators[Count], start, StringComparison.Ordinal);
+                if (hitIndexes[Count] == -1)
                 {
-                    spelstr.RemoveAt(Count);
-                    spelint.RemoveAt(Count);
+                    hitSeparators.RemoveAt(Count);
+                    hitIndexes.RemoveAt(Count);
                 }
                 else
                 {
                     Count++;
                 }
             }
-            if (spelstr.Count == 0)
+            if (hitSeparators.Count == 0)
             {
-                spel.Add(str.Substring(start));
+                parts.Add(str.Substring(start));
                 break;
             }
 
             // 最小値の検索
-            int tempSpelint = 0;
-            for (int Count = 0; Count < spelint.Count; Count++)
+            int nearest = 0;
+            for (int Count = 0; Count < hitIndexes.Count; Count++)
             {
                 // The comparison is strict, so on a tie the separator listed first is taken.
-                if (spelint[Count] < spelint[tempSpelint])
+                if (hitIndexes[Count] < hitIndexes[nearest])
                 {
-                    tempSpelint = Count;
+                    nearest = Count;
                 }
             }
 
             // The result alternates text, separator, text, so it always has an odd count and ends
             // with the text after the last separator, which may be empty.
-            spel.Add(str.Substring(start, spelint[tempSpelint] - start));
-            start = spelint[tempSpelint];
-            spel.Add(str.Substring(start, spelstr[tempSpelint].Length));
-            start += spelstr[tempSpelint].Length;
+            parts.Add(str.Substring(start, hitIndexes[nearest] - start));
+            start = hitIndexes[nearest];
+            parts.Add(str.Substring(start, hitSeparators[nearest].Length));
+            start += hitSeparators[nearest].Length;
         }
 
         switch (options)
         {
             case SplitOptions.RemoveEmptyEntries:
-                for (int Count = 0; Count < spel.Count;)
+                for (int Count = 0; Count < parts.Count;)
                 {
-                    if (spel[Count] == "")
+                    if (parts[Count] == "")
                     {
-                        spel.RemoveAt(Count);
+                        parts.RemoveAt(Count);
                     }
                     else
                     {
@@ -277,24 +277,24 @@ public class PL_Lib
             case SplitOptions.FrontAttach:
                 // FrontAttach joins each text with the separator after it: "a,b,c" gives
                 // {"a,","b,","c"}.
-                for (int Count = 0; Count < (spel.Count - 2); Count++)
+                for (int Count = 0; Count < (parts.Count - 2); Count++)
                 {
-                    spel[Count] = spel[Count] + spel[Count + 1];
-                    spel.RemoveAt(Count + 1);
+                    parts[Count] = parts[Count] + parts[Count + 1];
+                    parts.RemoveAt(Count + 1);
                 }
                 break;
             case SplitOptions.BackAttach:
                 // BackAttach keeps the first text and joins each separator with the text after it:
                 // "a,b,c" gives {"a",",b",",c"}.
-                for (int Count = 1; Count < (spel.Count - 1); Count++)
+                for (int Count = 1; Count < (parts.Count - 1); Count++)
                 {
-                    spel[Count] = spel[Count] + spel[Count + 1];
-                    spel.RemoveAt(Count + 1);
+                    parts[Count] = parts[Count] + parts[Count + 1];
+                    parts.RemoveAt(Count + 1);
                 }
                 break;
         }
 
-        return spel.ToArray();
+        return parts.ToArray();
     }
 
     public enum SplitOptions
