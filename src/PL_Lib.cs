@@ -201,7 +201,6 @@ public class PL_Lib
     /// <returns>分割された配列</returns>
     public static string[] Split(string value, string[] separator, SplitOptions options)
     {
-        string str = value;
         List<string> parts = new List<string>();
         List<string> hitSeparators = new List<string>();
         List<int> hitIndexes = new List<int>();
@@ -223,7 +222,7 @@ public class PL_Lib
             {
                 // A separator that no longer occurs after start will not occur later either, so it
                 // is dropped from both parallel lists to shorten later passes.
-                hitIndexes[Count] = str.IndexOf(hitSeparators[Count], start, StringComparison.Ordinal);
+                hitIndexes[Count] = value.IndexOf(hitSeparators[Count], start, StringComparison.Ordinal);
                 if (hitIndexes[Count] == -1)
                 {
                     hitSeparators.RemoveAt(Count);
@@ -236,7 +235,7 @@ public class PL_Lib
             }
             if (hitSeparators.Count == 0)
             {
-                parts.Add(str.Substring(start));
+                parts.Add(value.Substring(start));
                 break;
             }
 
@@ -253,9 +252,9 @@ public class PL_Lib
 
             // The result alternates text, separator, text, so it always has an odd count and ends
             // with the text after the last separator, which may be empty.
-            parts.Add(str.Substring(start, hitIndexes[nearest] - start));
+            parts.Add(value.Substring(start, hitIndexes[nearest] - start));
             start = hitIndexes[nearest];
-            parts.Add(str.Substring(start, hitSeparators[nearest].Length));
+            parts.Add(value.Substring(start, hitSeparators[nearest].Length));
             start += hitSeparators[nearest].Length;
         }
 
